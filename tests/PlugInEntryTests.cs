@@ -1,0 +1,42 @@
+using System;
+using PlugInInterface.Definitions;
+using Xunit;
+
+namespace Tests
+{
+    public class PlugInEntryTests
+    {
+        [Fact]
+        public void EqualityAndHashGoByIdentifierAlone()
+        {
+            PlugInEntry Entry = new PlugInEntry { Source = "A", NumberPrefix = "9" };
+            PlugInEntry Clone = new PlugInEntry(Entry);
+            Assert.True(Entry == Clone);
+            Assert.Equal(Entry.GetHashCode(), Clone.GetHashCode());
+            Assert.True(new PlugInEntry(Entry.Identifier) { Source = "B" } == Entry);
+            Assert.True(Entry != new PlugInEntry());
+            Assert.False(Entry == null);
+        }
+
+        [Fact]
+        public void DefaultNeedsEmptyGuidAndSwyxWareSource()
+        {
+            PlugInEntry Empty = new PlugInEntry(Guid.Empty);
+            Assert.True(Empty == PlugInEntry.Default);
+            Assert.False(PlugInEntry.IsDefault(Empty));
+            Assert.False(PlugInEntry.IsNullOrDefault(Empty));
+            Assert.True(PlugInEntry.IsDefault(PlugInEntry.Default));
+            Assert.True(PlugInEntry.IsNullOrDefault(null));
+            Assert.False(PlugInEntry.IsDefault(null));
+        }
+
+        [Fact]
+        public void TextsJoinPrefixSourceAndIdentifier()
+        {
+            PlugInEntry Entry = new PlugInEntry(Guid.Empty) { NumberPrefix = "9" };
+            Assert.Equal("9123", Entry.ToCompleteNumber("123"));
+            Assert.Equal($"PlugIn::CustomPBX({Guid.Empty}):", Entry.ToTraceIdentifier());
+            Assert.Equal($"Type: Unknown, Source: CustomPBX, NumberPrefix: 9, Identifier: {Guid.Empty}", Entry.ToString());
+        }
+    }
+}
