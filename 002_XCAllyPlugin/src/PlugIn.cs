@@ -263,7 +263,7 @@ namespace XCAllyPlugin
                         // type.
                         if (State.IsOneOf(UserStateEx.UserStateSpeakingExternal, UserStateEx.UserStateSpeakingInternal) && (String)Agent["pauseType"] != SwyxSpeakingState)
                         {
-                            ((ObjectData)PlugIn.Service).UserNameToPauseType[(String)Agent["name"]] = (String)Agent["pauseType"];
+                            ((ObjectData)PlugIn.Service).UserNameToPauseType[(String)RealtimeAgent["name"]] = (String)Agent["pauseType"];
                             String Url = $@"{(UseSSL == 1 ? "https://" : "http://")}{PlugIn.Host}/api/users/{RealtimeAgent["id"]}/pause?apikey={((ObjectData)PlugIn.Service).APIKey}";
                             Dictionary<String, String> Body = new Dictionary<String, String>();
                             Body["id"] = RealtimeAgent["id"].ToString();
