@@ -16,7 +16,6 @@ namespace Tests
             };
             using (Process Process = Process.Start(Start))
             {
-                Process.StandardInput.Write("x");
                 Process.StandardInput.Close();
                 Assert.Equal("3", Process.StandardOutput.ReadLine());
                 Assert.True(Process.WaitForExit(10000));

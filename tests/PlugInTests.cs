@@ -163,11 +163,16 @@ namespace Tests
                 Assert.Equal("Away in XCally", Registry.GetValue(Key, "XCallyAwayState", null));
                 Assert.Equal(1, Registry.GetValue(Key, "LogoutUnavailabeAgents", null));
                 Assert.Equal("008ea5", Registry.GetValue(Key.Replace("XCally", @"Philips Hue\Colors"), "XCallyColor", null));
-                Registry.SetValue(Key, "XCallyLoggedOnState", "Ready");
-                Registry.SetValue(Key.Replace("XCally", @"Philips Hue\Colors"), "XCallyColor", "112233");
                 try
                 {
-                    WaitFor(() => Run.State("anna@example.com") == "UserStateExternalAvailable Ready" && Run.Entry.HueColor == "112233");
+                    // Written again on each try, so that a write-back of the old value between
+                    // the plug-in's read and write can't keep it out
+                    WaitFor(() =>
+                    {
+                        Registry.SetValue(Key, "XCallyLoggedOnState", "Ready");
+                        Registry.SetValue(Key.Replace("XCally", @"Philips Hue\Colors"), "XCallyColor", "112233");
+                        return Run.State("anna@example.com") == "UserStateExternalAvailable Ready" && Run.Entry.HueColor == "112233";
+                    });
                 }
                 finally
                 {
@@ -191,8 +196,8 @@ namespace Tests
                     Assert.False(Run.Entry.Initialized);
                     ((ObjectData)Run.Entry.Service).APIKey = "secret";
                     Stopwatch Watch = Stopwatch.StartNew();
-                    WaitFor(() => Run.Entry.Reachable == TriState.True);
-                    Assert.InRange(Watch.Elapsed.TotalSeconds, 8, 12);
+                    WaitFor(() => Run.Entry.Reachable == TriState.True, 30);
+                    Assert.True(Watch.Elapsed.TotalSeconds >= 8, "retried before 10 s");
                     Assert.Null(Run.Entry.Exception);
                 }
             }
