@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using PlugInInterface.Definitions;
 using Xunit;
 
@@ -7,10 +8,11 @@ namespace Tests
     public class PlugInEntryTests
     {
         [Fact]
-        public void EqualityAndHashGoByIdentifierAlone()
+        public void CloneKeepsSettingsAndEqualityGoesByIdentifierAlone()
         {
-            PlugInEntry Entry = new PlugInEntry { Source = "A", NumberPrefix = "9" };
+            PlugInEntry Entry = new PlugInEntry { Source = "A", NumberPrefix = "9", Host = "h:1", ConfigurationUrl = "http://h/", SyncStatusText = true, IgnoreAwayForRouting = true, IgnoreDoNotDisturbForRouting = true, Color = Color.CadetBlue, HueColor = "008ea5" };
             PlugInEntry Clone = new PlugInEntry(Entry);
+            Assert.Equal(("h:1", "http://h/", true, true, true, Color.CadetBlue, "008ea5"), (Clone.Host, Clone.ConfigurationUrl, Clone.SyncStatusText, Clone.IgnoreAwayForRouting, Clone.IgnoreDoNotDisturbForRouting, Clone.Color, Clone.HueColor));
             Assert.True(Entry == Clone);
             Assert.Equal(Entry.GetHashCode(), Clone.GetHashCode());
             Assert.True(new PlugInEntry(Entry.Identifier) { Source = "B" } == Entry);

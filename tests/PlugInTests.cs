@@ -133,7 +133,7 @@ namespace Tests
                 Assert.Equal("UserStateExternalOffline Logged off in XCally", Run.State("uma@example.com"));
                 Assert.Equal("UserStateExternalAway Away in XCally (Lunch)", Run.State("paul@example.com"));
                 Assert.Equal("UserStateExternalAvailable Logged on in XCally", Run.State("anna@example.com"));
-                Assert.Equal(5, Run.Host.States.Count);
+                Assert.Equal(6, Run.Host.States.Count);
                 Assert.Equal(5, Run.Host.Properties["anna@example.com ID"]);
             }
         }
@@ -144,6 +144,8 @@ namespace Tests
             using (Run Run = new Run())
             {
                 WaitFor(() => Run.Entry.Reachable == TriState.True);
+                // Paused with the speaking type before the start, with no saved type: unpaused
+                WaitFor(() => Run.State("sam@example.com") == "UserStateExternalAvailable Logged on in XCally");
                 Run.Host.PhoneStates["paul@example.com"] = UserStateEx.UserStateSpeakingExternal;
                 Run.Host.PhoneStates["anna@example.com"] = UserStateEx.UserStateSpeakingInternal;
                 WaitFor(() => Run.State("paul@example.com") == "UserStateSpeakingExternal Speaking in Swyx" && Run.State("anna@example.com") == "UserStateSpeakingExternal Speaking in Swyx");

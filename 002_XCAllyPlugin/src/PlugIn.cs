@@ -125,6 +125,7 @@ namespace XCAllyPlugin
                 if (Token.IsCancellationRequested)
                 {
                     Tracing.LogObject(Level.Message, $"{PlugIn.ToTraceIdentifier()}Sync:Stopping processing...", PlugIn);
+                    HttpClient.Dispose();
                     break;
                 }
                 // Read configuration from registry
@@ -271,15 +272,16 @@ namespace XCAllyPlugin
                             HttpContent Content = new StringContent(JSON.ToJSON(Body));
                             Content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
                             Tracing.LogSource(Level.Message, $"{PlugIn.ToTraceIdentifier()}Sync:Setting agent to pause via {HideApiKey(Url)}", JSON.ToJSON(Body), SourceId.JavaScript);
-                            await HttpClient.PostAsync(Url, Content);
+                            (await HttpClient.PostAsync(Url, Content)).EnsureSuccessStatusCode();
                         }
                         // After the phone call ends, a pause type saved as non-empty means the
                         // agent was already paused before the call, so that pause type is
                         // restored. For example, an agent paused with "Lunch" who takes a call is
                         // stored with "Lunch", paused with SwyxSpeakingState during the call, and
                         // paused with "Lunch" again afterwards. An agent who was not paused is
-                        // stored with an empty value and is unpaused by the next branch.
-                        if (!State.IsOneOf(UserStateEx.UserStateSpeakingExternal, UserStateEx.UserStateSpeakingInternal) && (String)Agent["pauseType"] == SwyxSpeakingState && ((ObjectData)PlugIn.Service).UserNameToPauseType[(String)RealtimeAgent["name"]] != String.Empty)
+                        // stored with an empty value and is unpaused by the next branch, as is an
+                        // agent with no saved value, e.g. one paused so before the plug-in started.
+                        if (!State.IsOneOf(UserStateEx.UserStateSpeakingExternal, UserStateEx.UserStateSpeakingInternal) && (String)Agent["pauseType"] == SwyxSpeakingState && ((ObjectData)PlugIn.Service).UserNameToPauseType.GetOrAdd((String)RealtimeAgent["name"], String.Empty) != String.Empty)
                         {
                             String Url = $@"{(UseSSL == 1 ? "https://" : "http://")}{PlugIn.Host}/api/users/{RealtimeAgent["id"]}/pause?apikey={((ObjectData)PlugIn.Service).APIKey}";
                             Dictionary<String, String> Body = new Dictionary<String, String>();
@@ -288,7 +290,7 @@ namespace XCAllyPlugin
                             HttpContent Content = new StringContent(JSON.ToJSON(Body));
                             Content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
                             Tracing.LogSource(Level.Message, $"{PlugIn.ToTraceIdentifier()}Sync:Setting agent to pause via {HideApiKey(Url)}", JSON.ToJSON(Body), SourceId.JavaScript);
-                            await HttpClient.PostAsync(Url, Content);
+                            (await HttpClient.PostAsync(Url, Content)).EnsureSuccessStatusCode();
                         }
                         else if (!State.IsOneOf(UserStateEx.UserStateSpeakingExternal, UserStateEx.UserStateSpeakingInternal) && (String)Agent["pauseType"] == SwyxSpeakingState && ((ObjectData)PlugIn.Service).UserNameToPauseType[(String)RealtimeAgent["name"]] == String.Empty)
                         {
@@ -299,7 +301,7 @@ namespace XCAllyPlugin
                             HttpContent Content = new StringContent(JSON.ToJSON(Body));
                             Content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
                             Tracing.LogSource(Level.Message, $"{PlugIn.ToTraceIdentifier()}Sync:Setting agent to unpause via {HideApiKey(Url)}", JSON.ToJSON(Body), SourceId.JavaScript);
-                            await HttpClient.PostAsync(Url, Content);
+                            (await HttpClient.PostAsync(Url, Content)).EnsureSuccessStatusCode();
                         }
                     }
                 }

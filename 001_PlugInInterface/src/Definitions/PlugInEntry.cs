@@ -144,11 +144,9 @@ namespace PlugInInterface.Definitions
         /// <param name="PlugIn">Source</param>
         public PlugInEntry(PlugInEntry PlugIn)
         {
-            // The clone constructor copies only the fields listed here. Host, ConfigurationUrl,
-            // SyncStatusText, IgnoreAwayForRouting, IgnoreDoNotDisturbForRouting, Color, HueColor
-            // and Exception keep their field initializers. Pbx, Status, Service and the images are
-            // references, so the clone shares the same instances. Passing null throws
-            // NullReferenceException on this first access.
+            // The clone constructor copies only the fields listed here; Exception keeps its field
+            // initializer. Pbx, Status, Service and the images are references, so the clone shares
+            // the same instances. Passing null throws NullReferenceException on this first access.
             Initialized = PlugIn.Initialized;
             Reachable = PlugIn.Reachable;
             Pbx = PlugIn.Pbx;
@@ -159,6 +157,13 @@ namespace PlugInInterface.Definitions
             CreateRoutingRecord = PlugIn.CreateRoutingRecord;
             SyncAway = PlugIn.SyncAway;
             SyncDoNotDisturb = PlugIn.SyncDoNotDisturb;
+            SyncStatusText = PlugIn.SyncStatusText;
+            IgnoreAwayForRouting = PlugIn.IgnoreAwayForRouting;
+            IgnoreDoNotDisturbForRouting = PlugIn.IgnoreDoNotDisturbForRouting;
+            Host = PlugIn.Host;
+            ConfigurationUrl = PlugIn.ConfigurationUrl;
+            Color = PlugIn.Color;
+            HueColor = PlugIn.HueColor;
             SmallImage = PlugIn.SmallImage;
             LargeImage = PlugIn.LargeImage;
             NumberPrefix = PlugIn.NumberPrefix;
