@@ -20,9 +20,9 @@ namespace XCAllyPlugin
         /// Only the outer maps are concurrent; SortedDictionary values need their own locking when
         /// shared across threads.
         /// </summary>
-        public System.Collections.Concurrent.ConcurrentDictionary<string, SortedDictionary<string, object>> UserNameToAgent				= new ConcurrentDictionary<string, SortedDictionary<string, object>>();
-        public System.Collections.Concurrent.ConcurrentDictionary<string, SortedDictionary<string, object>> UserNameToRealtimeAgent		= new ConcurrentDictionary<string, SortedDictionary<string, object>>();
-        public System.Collections.Concurrent.ConcurrentDictionary<string, string> UserNameToPauseType								= new ConcurrentDictionary<string, string>();
-        public System.Collections.Concurrent.ConcurrentDictionary<string, DateTime> UserNameLastSeen								= new ConcurrentDictionary<string, DateTime>();
+        public ConcurrentDictionary<string, SortedDictionary<string, object>> UserNameToAgent				= new ConcurrentDictionary<string, SortedDictionary<string, object>>();
+        public ConcurrentDictionary<string, SortedDictionary<string, object>> UserNameToRealtimeAgent		= new ConcurrentDictionary<string, SortedDictionary<string, object>>();
+        public ConcurrentDictionary<string, string> UserNameToPauseType								= new ConcurrentDictionary<string, string>();
+        public ConcurrentDictionary<string, DateTime> UserNameLastSeen								= new ConcurrentDictionary<string, DateTime>();
     }
 }

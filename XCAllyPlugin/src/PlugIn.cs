@@ -64,7 +64,7 @@ namespace XCAllyPlugin
                     Host = (String)Configuration["Host"],
                     Identifier = new Guid((String)Configuration["Token"]),
                     Source = (String)Configuration["Name"],
-                    SourceType = $"XCally-Status",
+                    SourceType = "XCally-Status",
                     Color = System.Drawing.Color.CadetBlue,
                     HueColor = "008ea5",
                     Status = this,
